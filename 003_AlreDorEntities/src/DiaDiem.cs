@@ -7,30 +7,6 @@ using AlreDor.Entities.Validation;
 namespace AlreDor.Entities
 {
 	/// <summary>
-	/// This class provides a simple way to reference event columns.
-	/// </summary>
-	public class DiaDiemEventArgs : EventArgs
-	{
-		DiaDiemColumn column;
-		object value;
-		
-		public DiaDiemEventArgs(DiaDiemColumn column)
-		{
-			this.column = column;
-		}
-		
-		public DiaDiemEventArgs(DiaDiemColumn column, object value)
-		{
-			this.column = column;
-			this.value = value;
-		}
-
-		public DiaDiemColumn Column { get { return column; } }
-
-		public object Value { get { return value; } }
-	}
-	
-	/// <summary>
 	/// This class is used to allow sorting and searching through the <see cref="DiaDiem"/> list.
 	/// </summary>
 	public class DiaDiemComparer : IComparer<DiaDiem>

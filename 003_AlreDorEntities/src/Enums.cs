@@ -816,11 +816,6 @@ namespace AlreDor.Entities
 	public delegate void SlideShowEventHandler(object sender, SlideShowEventArgs e);
 
 	/// <summary>
-	/// Represents the method that will handle TbThongKe events.
-	/// </summary>
-	public delegate void TbThongKeEventHandler(object sender, TbThongKeEventArgs e);
-
-	/// <summary>
 	/// Represents the method that will handle SubTinTuc events.
 	/// </summary>
 	public delegate void SubTinTucEventHandler(object sender, SubTinTucEventArgs e);

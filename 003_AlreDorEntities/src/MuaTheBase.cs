@@ -21,7 +21,6 @@ using System.Threading;
 using System.ComponentModel.Design.Serialization;
 
 using AlreDor.Entities;
-using AlreDor.Entities.Generic;
 using AlreDor.Entities.Validation;
 #endregion
 
@@ -1123,6 +1122,16 @@ namespace AlreDor.Entities
 		{
 			//calls the protected copy method
 			return Copy(existingCopies);
+		}
+		#endregion
+
+		#region IComparable Members
+		/// <summary>
+		/// Ordering is not supported by this entity.
+		/// </summary>
+		public virtual int CompareTo(object obj)
+		{
+			throw new System.NotImplementedException();
 		}
 		#endregion
 

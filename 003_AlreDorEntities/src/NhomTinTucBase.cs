@@ -762,6 +762,16 @@ namespace AlreDor.Entities
 
 		#endregion
 		
+		#region IComparable Members
+		/// <summary>
+		/// Ordering is not supported by this entity.
+		/// </summary>
+		public virtual int CompareTo(object obj)
+		{
+			throw new System.NotImplementedException();
+		}
+		#endregion
+
 		#region ISite Members
 		
 		ISite _site = null;

@@ -764,6 +764,16 @@ namespace AlreDor.Entities
 
 		#endregion
 
+		#region IComparable Members
+		/// <summary>
+		/// Ordering is not supported by this entity.
+		/// </summary>
+		public virtual int CompareTo(object obj)
+		{
+			throw new System.NotImplementedException();
+		}
+		#endregion
+
 		#region IComponent Members
 
 		private System.ComponentModel.ISite _site = null;

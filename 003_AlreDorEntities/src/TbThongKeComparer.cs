@@ -14,7 +14,6 @@ namespace AlreDor.Entities
 	using System.ComponentModel.Design;
 	
 	using Microsoft.Practices.EnterpriseLibrary.Caching;
-	using Microsoft.Practices.EnterpriseLibrary.Caching.Expirations;
 	
 	#endregion
 	

@@ -22,7 +22,6 @@ using System.Reflection.Emit;
 #region Using Directives
 using AlreDor.Entities;
 using AlreDor.Entities.Validation;
-using AlreDor.Entities.ExceptionHandling;
 #endregion
 
 
