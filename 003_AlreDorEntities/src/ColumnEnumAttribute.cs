@@ -37,6 +37,17 @@ namespace AlreDor.Entities
 		}
 		#endregion
 
+		#region Methods
+		/// <summary>
+		/// Returns the column attribute of a member of a column enum.
+		/// </summary>
+		/// <param name="column">The column enum member.</param>
+		public static ColumnEnumAttribute Get(Enum column)
+		{
+			return (ColumnEnumAttribute)Attribute.GetCustomAttribute(column.GetType().GetField(column.ToString()), typeof(ColumnEnumAttribute));
+		}
+		#endregion
+
 		#region Properties
 		/// <summary>The column name in the database.</summary>
 		public string Name { get; private set; }

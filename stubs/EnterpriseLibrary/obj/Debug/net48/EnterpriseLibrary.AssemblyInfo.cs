@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("Microsoft.Practices.EnterpriseLibrary")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+647dd0497a7285c1eb40234df75e748c7829b024")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+c7a72b76aae323268026f6c059c4388bf24b6296")]
 [assembly: System.Reflection.AssemblyProductAttribute("Microsoft.Practices.EnterpriseLibrary")]
 [assembly: System.Reflection.AssemblyTitleAttribute("Microsoft.Practices.EnterpriseLibrary")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
