@@ -205,7 +205,7 @@ namespace AlreDor.Data.Bases
 				LoaiThe c = null;
 				if (useEntityFactory)
 				{
-					key = new System.Text.StringBuilder("LoaiThe").Append("|").Append((System.Int32)reader[((int)LoaiTheColumn.Id)]).ToString();
+					key = new System.Text.StringBuilder("LoaiThe").Append("|").Append((System.Int32)reader[((int)LoaiTheColumn.Id - 1)]).ToString();
 					c = EntityManager.LocateOrCreate<LoaiThe>(
 					key.ToString(), 
 					"LoaiThe", 
@@ -224,10 +224,10 @@ namespace AlreDor.Data.Bases
 					|| (currentLoadPolicy == LoadPolicy.DiscardChanges && c.EntityState != EntityState.Unchanged))))
 				{
 					c.SuppressEntityEvents = true;
-					c.Id = (System.Int32)reader[((int)LoaiTheColumn.Id)];
-					c.TenLoaiThe = (System.String)reader[((int)LoaiTheColumn.TenLoaiThe)];
-					c.GiaTien = (System.String)reader[((int)LoaiTheColumn.GiaTien)];
-					c.TrangThai = (System.Boolean)reader[((int)LoaiTheColumn.TrangThai)];
+					c.Id = (System.Int32)reader[((int)LoaiTheColumn.Id - 1)];
+					c.TenLoaiThe = (System.String)reader[((int)LoaiTheColumn.TenLoaiThe - 1)];
+					c.GiaTien = (System.String)reader[((int)LoaiTheColumn.GiaTien - 1)];
+					c.TrangThai = (System.Boolean)reader[((int)LoaiTheColumn.TrangThai - 1)];
 					c.EntityTrackingKey = key;
 					c.AcceptChanges();
 					c.SuppressEntityEvents = false;
@@ -247,10 +247,10 @@ namespace AlreDor.Data.Bases
 		{
 			if (!reader.Read()) return; 
 			
-			entity.Id = (System.Int32)reader[((int)LoaiTheColumn.Id)];
-			entity.TenLoaiThe = (System.String)reader[((int)LoaiTheColumn.TenLoaiThe)];
-			entity.GiaTien = (System.String)reader[((int)LoaiTheColumn.GiaTien)];
-			entity.TrangThai = (System.Boolean)reader[((int)LoaiTheColumn.TrangThai)];
+			entity.Id = (System.Int32)reader[((int)LoaiTheColumn.Id - 1)];
+			entity.TenLoaiThe = (System.String)reader[((int)LoaiTheColumn.TenLoaiThe - 1)];
+			entity.GiaTien = (System.String)reader[((int)LoaiTheColumn.GiaTien - 1)];
+			entity.TrangThai = (System.Boolean)reader[((int)LoaiTheColumn.TrangThai - 1)];
 			entity.AcceptChanges();
 		}
 		

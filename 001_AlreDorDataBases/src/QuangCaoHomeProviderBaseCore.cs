@@ -301,7 +301,7 @@ namespace AlreDor.Data.Bases
 				QuangCaoHome c = null;
 				if (useEntityFactory)
 				{
-					key = new System.Text.StringBuilder("QuangCaoHome").Append("|").Append((System.Int32)reader[((int)QuangCaoHomeColumn.Id)]).ToString();
+					key = new System.Text.StringBuilder("QuangCaoHome").Append("|").Append((System.Int32)reader[((int)QuangCaoHomeColumn.Id - 1)]).ToString();
 					c = EntityManager.LocateOrCreate<QuangCaoHome>(
 					key.ToString(), 
 					"QuangCaoHome", 
@@ -320,13 +320,13 @@ namespace AlreDor.Data.Bases
 					|| (currentLoadPolicy == LoadPolicy.DiscardChanges && c.EntityState != EntityState.Unchanged))))
 				{
 					c.SuppressEntityEvents = true;
-					c.Id = (System.Int32)reader[((int)QuangCaoHomeColumn.Id)];
-					c.IdQuangCao = (System.Int32)reader[((int)QuangCaoHomeColumn.IdQuangCao)];
-					c.AnhDaiDien = (reader.IsDBNull(((int)QuangCaoHomeColumn.AnhDaiDien)))?null:(System.String)reader[((int)QuangCaoHomeColumn.AnhDaiDien)];
-					c.Ten = (System.String)reader[((int)QuangCaoHomeColumn.Ten)];
-					c.MaCode = (System.String)reader[((int)QuangCaoHomeColumn.MaCode)];
-					c.UuTien = (reader.IsDBNull(((int)QuangCaoHomeColumn.UuTien)))?null:(System.Int32?)reader[((int)QuangCaoHomeColumn.UuTien)];
-					c.TrangThai = (System.Boolean)reader[((int)QuangCaoHomeColumn.TrangThai)];
+					c.Id = (System.Int32)reader[((int)QuangCaoHomeColumn.Id - 1)];
+					c.IdQuangCao = (System.Int32)reader[((int)QuangCaoHomeColumn.IdQuangCao - 1)];
+					c.AnhDaiDien = (reader.IsDBNull(((int)QuangCaoHomeColumn.AnhDaiDien - 1)))?null:(System.String)reader[((int)QuangCaoHomeColumn.AnhDaiDien - 1)];
+					c.Ten = (System.String)reader[((int)QuangCaoHomeColumn.Ten - 1)];
+					c.MaCode = (System.String)reader[((int)QuangCaoHomeColumn.MaCode - 1)];
+					c.UuTien = (reader.IsDBNull(((int)QuangCaoHomeColumn.UuTien - 1)))?null:(System.Int32?)reader[((int)QuangCaoHomeColumn.UuTien - 1)];
+					c.TrangThai = (System.Boolean)reader[((int)QuangCaoHomeColumn.TrangThai - 1)];
 					c.EntityTrackingKey = key;
 					c.AcceptChanges();
 					c.SuppressEntityEvents = false;
@@ -346,13 +346,13 @@ namespace AlreDor.Data.Bases
 		{
 			if (!reader.Read()) return; 
 			
-			entity.Id = (System.Int32)reader[((int)QuangCaoHomeColumn.Id)];
-			entity.IdQuangCao = (System.Int32)reader[((int)QuangCaoHomeColumn.IdQuangCao)];
-			entity.AnhDaiDien = (reader.IsDBNull(((int)QuangCaoHomeColumn.AnhDaiDien)))?null:(System.String)reader[((int)QuangCaoHomeColumn.AnhDaiDien)];
-			entity.Ten = (System.String)reader[((int)QuangCaoHomeColumn.Ten)];
-			entity.MaCode = (System.String)reader[((int)QuangCaoHomeColumn.MaCode)];
-			entity.UuTien = (reader.IsDBNull(((int)QuangCaoHomeColumn.UuTien)))?null:(System.Int32?)reader[((int)QuangCaoHomeColumn.UuTien)];
-			entity.TrangThai = (System.Boolean)reader[((int)QuangCaoHomeColumn.TrangThai)];
+			entity.Id = (System.Int32)reader[((int)QuangCaoHomeColumn.Id - 1)];
+			entity.IdQuangCao = (System.Int32)reader[((int)QuangCaoHomeColumn.IdQuangCao - 1)];
+			entity.AnhDaiDien = (reader.IsDBNull(((int)QuangCaoHomeColumn.AnhDaiDien - 1)))?null:(System.String)reader[((int)QuangCaoHomeColumn.AnhDaiDien - 1)];
+			entity.Ten = (System.String)reader[((int)QuangCaoHomeColumn.Ten - 1)];
+			entity.MaCode = (System.String)reader[((int)QuangCaoHomeColumn.MaCode - 1)];
+			entity.UuTien = (reader.IsDBNull(((int)QuangCaoHomeColumn.UuTien - 1)))?null:(System.Int32?)reader[((int)QuangCaoHomeColumn.UuTien - 1)];
+			entity.TrangThai = (System.Boolean)reader[((int)QuangCaoHomeColumn.TrangThai - 1)];
 			entity.AcceptChanges();
 		}
 		

@@ -9,11 +9,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
 using AlreDor.Entities;
-using AlreDor.Entities.Tables;
-using AlreDor.Entities.Views;
-using AlreDor.Entities.IList;
-using AlreDor.Entities.ListDictionary;
-using AlreDor.Entities.DataSetView;
 using AlreDor.Entities.Validation;
 
 

@@ -670,7 +670,7 @@ namespace AlreDor.Data.SqlClient
 				
 			foreach (TinTuc entity in entities)
 			{				
-				if (entity.EntityState != EntityState.New)
+				if (entity.EntityState != EntityState.Added)
 				{
 					continue;
 				}
@@ -698,7 +698,7 @@ namespace AlreDor.Data.SqlClient
 			
 			foreach (TinTuc entity in entities)
 			{				
-				if (entity.EntityState != EntityState.New)
+				if (entity.EntityState != EntityState.Added)
 				{
 					continue;
 				}

@@ -1,0 +1,19 @@
+#region Using Directives
+using System.Data.Common;
+
+using AlreDor.Entities;
+using AlreDor.Data;
+using AlreDor.Data.Bases;
+
+#endregion
+
+namespace AlreDor.Data.Bases
+{	
+	///<summary>
+	/// This class is the base class for any <see cref="NhomChuyenMucProviderBase"/> implementation.
+	/// It currently extends the <see cref="NhomChuyenMucProviderBaseCore"/> class.
+	///</summary>
+	public abstract class NhomChuyenMucProviderBase : NhomChuyenMucProviderBaseCore
+	{
+	} // end class
+} // end namespace
