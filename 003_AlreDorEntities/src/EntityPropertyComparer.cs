@@ -4,7 +4,6 @@
  */
 #region Using Directives
 using System.Collections;
-using System.ComponentModel;
 #endregion
 
 namespace AlreDor.Entities
@@ -37,7 +36,7 @@ namespace AlreDor.Entities
 		{
 			if (entity == null)
 				return null;
-			return TypeDescriptor.GetProperties(entity)[_propertyName].GetValue(entity);
+			return entity.GetType().GetProperty(_propertyName).GetValue(entity, null);
 		}
 	}
 }

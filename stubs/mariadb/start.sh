@@ -6,7 +6,7 @@
 set -euo pipefail
 port="${ALREDOR_DB_PORT:-3307}"
 root="$(cd "$(dirname "$0")/../.." && pwd)"
-client=(--no-defaults --protocol=tcp -h127.0.0.1 -P"$port" -uroot)
+client=(--no-defaults --default-character-set=utf8mb4 --connect-timeout=2 --protocol=tcp -h127.0.0.1 -P"$port" -uroot)
 
 if mariadb-admin "${client[@]}" ping >/dev/null 2>&1; then
 	echo "MariaDB stand-in already answers on 127.0.0.1:$port"
@@ -18,7 +18,7 @@ mariadb-install-db --no-defaults --datadir="$dir/data" --user="$(id -un)" \
 	--auth-root-authentication-method=normal --skip-test-db >"$dir/install.log" 2>&1 \
 	|| { cat "$dir/install.log"; exit 1; }
 # SQL Server quoting: a quote is doubled, a backslash is a plain character (NO_BACKSLASH_ESCAPES).
-setsid mariadbd --no-defaults --datadir="$dir/data" --user="$(id -un)" \
+mariadbd --no-defaults --datadir="$dir/data" --user="$(id -un)" \
 	--bind-address=127.0.0.1 --port="$port" --socket="$dir/mariadbd.sock" --pid-file="$dir/mariadbd.pid" \
 	--log-error="$dir/mariadbd.log" \
 	--sql-mode=STRICT_TRANS_TABLES,ERROR_FOR_DIVISION_BY_ZERO,NO_AUTO_CREATE_USER,NO_ENGINE_SUBSTITUTION,NO_BACKSLASH_ESCAPES \

@@ -4,7 +4,6 @@
  */
 #region Using Directives
 using System;
-using System.ComponentModel;
 using System.Globalization;
 #endregion
 
@@ -41,7 +40,7 @@ namespace AlreDor.Entities.Validation
 
 		private static object GetValue(object target, ValidationRuleArgs e)
 		{
-			return TypeDescriptor.GetProperties(target)[e.PropertyName].GetValue(target);
+			return target.GetType().GetProperty(e.PropertyName).GetValue(target, null);
 		}
 
 		/// <summary>
