@@ -92,6 +92,11 @@ namespace AlreDor.Tests
 			copy.TenThanhPho = "Hoi An";
 			Assert.Equal("Hue", city.TenThanhPho);
 
+			ThanhPho deepCopy = city.DeepCopy();
+			Assert.NotSame(city, deepCopy);
+			Assert.Equal(city, deepCopy);
+			Assert.Equal(district, Assert.Single(deepCopy.QuanHuyenCollection));
+
 			TList<ThanhPho> cities = new TList<ThanhPho>();
 			cities.Add(city);
 			TList<ThanhPho> clone = (TList<ThanhPho>)cities.Clone();

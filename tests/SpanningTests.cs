@@ -96,9 +96,31 @@ namespace AlreDor.Tests
 			DataRepository.QuanHuyenProvider.DeepSave(other, DeepSaveType.IncludeChildren, typeof(ThanhPho));
 			Assert.Equal(other.IdThanhPhoSource, DataRepository.ThanhPhoProvider.GetById(other.IdThanhPho));
 
+			city.TrangThai = false;
 			city.QuanHuyenCollection.Remove(district);
 			DataRepository.ThanhPhoProvider.DeepSave(city, DeepSaveType.IncludeChildren, typeof(QuanHuyen));
 			Assert.Empty(DataRepository.QuanHuyenProvider.GetByIdThanhPho(null, city.Id));
+			Assert.False(DataRepository.ThanhPhoProvider.GetById(city.Id).TrangThai);
+		}
+
+		[Fact]
+		public void FindPagesTheFilteredRowsInTheGivenOrder()
+		{
+			ThanhPho first = NewCity();
+			ThanhPho second = NewCity();
+			DataRepository.ThanhPhoProvider.Insert(null, first);
+			DataRepository.ThanhPhoProvider.Insert(null, second);
+
+			ThanhPhoQuery query = new ThanhPhoQuery(false, false);
+			query.Append(ThanhPhoColumn.TenThanhPho, first.TenThanhPho);
+			query.Append(ThanhPhoColumn.TenThanhPho, second.TenThanhPho);
+			int count;
+			TList<ThanhPho> page = DataRepository.ThanhPhoProvider.Find(null, query, "Id DESC", 1, 1, out count);
+			Assert.Equal(first, Assert.Single(page));
+			Assert.Equal(2, count);
+
+			Assert.Empty(DataRepository.ThanhPhoProvider.Find(null, "Id = 1; DROP TABLE ThanhPho", 0, 10, out count));
+			Assert.Throws<ArgumentException>(() => DataRepository.ThanhPhoProvider.Find(null, "Ten = 'Hue'", 0, 10, out count));
 		}
 
 		[Fact]

@@ -198,29 +198,101 @@ namespace AlreDor.Data.Bases
 		#endregion
 
 		#region Execute Methods
+		/// <summary>
+		/// Runs the stored procedure with the parameter values in order; returns the rows affected.
+		/// </summary>
 		public abstract int ExecuteNonQuery(string storedProcedureName, params object[] parameterValues);
+		/// <summary>
+		/// Runs the command.
+		/// </summary>
 		public abstract void ExecuteNonQuery(DbCommand commandWrapper);
+		/// <summary>
+		/// Runs the statement text or procedure name of the command type; returns the rows affected.
+		/// </summary>
 		public abstract int ExecuteNonQuery(CommandType commandType, string commandText);
+		/// <summary>
+		/// Runs the stored procedure with the parameter values in order inside the transaction; returns the rows affected.
+		/// </summary>
 		public abstract int ExecuteNonQuery(TransactionManager transactionManager, string storedProcedureName, params object[] parameterValues);
+		/// <summary>
+		/// Runs the command inside the transaction.
+		/// </summary>
 		public abstract void ExecuteNonQuery(TransactionManager transactionManager, DbCommand commandWrapper);
+		/// <summary>
+		/// Runs the statement text or procedure name of the command type inside the transaction; returns the rows affected.
+		/// </summary>
 		public abstract int ExecuteNonQuery(TransactionManager transactionManager, CommandType commandType, string commandText);
+		/// <summary>
+		/// Runs the stored procedure with the parameter values in order; returns a reader of its rows.
+		/// </summary>
 		public abstract IDataReader ExecuteReader(string storedProcedureName, params object[] parameterValues);
+		/// <summary>
+		/// Runs the command; returns a reader of its rows.
+		/// </summary>
 		public abstract IDataReader ExecuteReader(DbCommand commandWrapper);
+		/// <summary>
+		/// Runs the statement text or procedure name of the command type; returns a reader of its rows.
+		/// </summary>
 		public abstract IDataReader ExecuteReader(CommandType commandType, string commandText);
+		/// <summary>
+		/// Runs the stored procedure with the parameter values in order inside the transaction; returns a reader of its rows.
+		/// </summary>
 		public abstract IDataReader ExecuteReader(TransactionManager transactionManager, string storedProcedureName, params object[] parameterValues);
+		/// <summary>
+		/// Runs the command inside the transaction; returns a reader of its rows.
+		/// </summary>
 		public abstract IDataReader ExecuteReader(TransactionManager transactionManager, DbCommand commandWrapper);
+		/// <summary>
+		/// Runs the statement text or procedure name of the command type inside the transaction; returns a reader of its rows.
+		/// </summary>
 		public abstract IDataReader ExecuteReader(TransactionManager transactionManager, CommandType commandType, string commandText);
+		/// <summary>
+		/// Runs the stored procedure with the parameter values in order; returns its rows as a data set.
+		/// </summary>
 		public abstract DataSet ExecuteDataSet(string storedProcedureName, params object[] parameterValues);
+		/// <summary>
+		/// Runs the command; returns its rows as a data set.
+		/// </summary>
 		public abstract DataSet ExecuteDataSet(DbCommand commandWrapper);
+		/// <summary>
+		/// Runs the statement text or procedure name of the command type; returns its rows as a data set.
+		/// </summary>
 		public abstract DataSet ExecuteDataSet(CommandType commandType, string commandText);
+		/// <summary>
+		/// Runs the stored procedure with the parameter values in order inside the transaction; returns its rows as a data set.
+		/// </summary>
 		public abstract DataSet ExecuteDataSet(TransactionManager transactionManager, string storedProcedureName, params object[] parameterValues);
+		/// <summary>
+		/// Runs the command inside the transaction; returns its rows as a data set.
+		/// </summary>
 		public abstract DataSet ExecuteDataSet(TransactionManager transactionManager, DbCommand commandWrapper);
+		/// <summary>
+		/// Runs the statement text or procedure name of the command type inside the transaction; returns its rows as a data set.
+		/// </summary>
 		public abstract DataSet ExecuteDataSet(TransactionManager transactionManager, CommandType commandType, string commandText);
+		/// <summary>
+		/// Runs the stored procedure with the parameter values in order; returns the first column of its first row.
+		/// </summary>
 		public abstract object ExecuteScalar(string storedProcedureName, params object[] parameterValues);
+		/// <summary>
+		/// Runs the command; returns the first column of its first row.
+		/// </summary>
 		public abstract object ExecuteScalar(DbCommand commandWrapper);
+		/// <summary>
+		/// Runs the statement text or procedure name of the command type; returns the first column of its first row.
+		/// </summary>
 		public abstract object ExecuteScalar(CommandType commandType, string commandText);
+		/// <summary>
+		/// Runs the stored procedure with the parameter values in order inside the transaction; returns the first column of its first row.
+		/// </summary>
 		public abstract object ExecuteScalar(TransactionManager transactionManager, string storedProcedureName, params object[] parameterValues);
+		/// <summary>
+		/// Runs the command inside the transaction; returns the first column of its first row.
+		/// </summary>
 		public abstract object ExecuteScalar(TransactionManager transactionManager, DbCommand commandWrapper);
+		/// <summary>
+		/// Runs the statement text or procedure name of the command type inside the transaction; returns the first column of its first row.
+		/// </summary>
 		public abstract object ExecuteScalar(TransactionManager transactionManager, CommandType commandType, string commandText);
 		#endregion
 	}
