@@ -177,7 +177,8 @@ namespace AlreDor.Tests
 				Assert.True(reader.Read());
 				Assert.Equal(city.TenThanhPho, reader.GetString(1));
 			}
-			Assert.True(Convert.ToInt32(provider.ExecuteScalar(CommandType.Text, "SELECT COUNT(*) FROM ThanhPho")) > 0);
+			const string countText = "SELECT COUNT(*) FROM ThanhPho";
+			int before = Convert.ToInt32(provider.ExecuteScalar(CommandType.Text, countText));
 
 			TransactionManager transaction = provider.CreateTransaction();
 			DbCommand name = transaction.Database.GetSqlStringCommand("SELECT TenThanhPho FROM ThanhPho WHERE Id = @Id");
@@ -187,6 +188,7 @@ namespace AlreDor.Tests
 			transaction.BeginTransaction();
 			Assert.Equal(1, provider.ExecuteNonQuery(transaction, "dbo.ThanhPho_Delete", city.Id));
 			Assert.Empty(provider.ExecuteDataSet(transaction, name).Tables[0].Rows);
+			Assert.Equal(before - 1, Convert.ToInt32(provider.ExecuteScalar(transaction, CommandType.Text, countText)));
 			transaction.Rollback();
 			Assert.Single(provider.ExecuteDataSet(name).Tables[0].Rows);
 		}
