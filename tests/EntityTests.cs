@@ -63,8 +63,13 @@ namespace AlreDor.Tests
 			Assert.Equal("Ten Thanh Pho cannot be longer than 50 characters.", city.Error);
 			Assert.Contains("- Error: Ten Thanh Pho cannot be longer", city.ToString());
 
+			city.AcceptChanges();
+			Assert.Equal(EntityState.Added, city.EntityState);
+
 			city.TenThanhPho = new string('x', 50);
 			Assert.True(city.IsValid);
+			city.AcceptChanges();
+			Assert.Equal(EntityState.Unchanged, city.EntityState);
 		}
 
 		[Fact]

@@ -145,10 +145,12 @@ namespace AlreDor.Entities
 
 		#region Methods
 		/// <summary>
-		/// Accepts the changes: the entity becomes <see cref="EntityState.Unchanged"/>.
+		/// Accepts the changes if the entity passes its validation rules: it becomes <see cref="EntityState.Unchanged"/>.
 		/// </summary>
 		public virtual void AcceptChanges()
 		{
+			if (!IsValid)
+				return;
 			bindingIsNew = false;
 			EntityState = EntityState.Unchanged;
 		}
