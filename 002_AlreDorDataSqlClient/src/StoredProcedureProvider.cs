@@ -47,8 +47,9 @@ namespace AlreDor.Data.SqlClient
 		{
 			string table = commandName.Substring(0, commandName.LastIndexOf("_Find_Dynamic"));
 
+			Array values = Enum.GetValues(columnEnum);
 			StringBuilder columns = new StringBuilder();
-			foreach (Enum column in Enum.GetValues(columnEnum))
+			foreach (Enum column in values)
 			{
 				if (columns.Length > 0)
 					columns.Append(", ");
@@ -57,7 +58,7 @@ namespace AlreDor.Data.SqlClient
 
 			string where = String.IsNullOrEmpty(filters.FilterExpression) ? String.Empty : " WHERE " + filters.FilterExpression;
 			if (String.IsNullOrEmpty(orderBy))
-				orderBy = ColumnEnumAttribute.Get((Enum)Enum.GetValues(columnEnum).GetValue(0)).Name;
+				orderBy = ColumnEnumAttribute.Get((Enum)values.GetValue(0)).Name;
 
 			DbCommand command = database.GetSqlStringCommand(String.Format(
 				"SELECT {0} FROM {1}{2} ORDER BY {3} OFFSET @PageOffset ROWS FETCH NEXT @PageLength ROWS ONLY; SELECT COUNT(*) FROM {1}{2}",

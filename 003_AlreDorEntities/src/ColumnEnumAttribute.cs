@@ -1,6 +1,7 @@
 /*
- * Describes the database column behind a member of an XxxColumn enum: its name, CLR and database
- * types, key, identity, nullability and length. The data layer reads it to build statements.
+ * Describes the database column behind a member of an XxxColumn enum. The enums give its name, CLR
+ * and database types, key, identity, nullability and length; the data layer reads the name and
+ * the database type to build statements and parameters.
  */
 using System;
 using System.Data;
@@ -28,12 +29,7 @@ namespace AlreDor.Entities
 		public ColumnEnumAttribute(string name, Type systemType, DbType dbType, bool isPrimaryKey, bool isIdentity, bool allowDbNull, int length)
 		{
 			Name = name;
-			SystemType = systemType;
 			DbType = dbType;
-			IsPrimaryKey = isPrimaryKey;
-			IsIdentity = isIdentity;
-			AllowDbNull = allowDbNull;
-			Length = length;
 		}
 		#endregion
 
@@ -52,23 +48,8 @@ namespace AlreDor.Entities
 		/// <summary>The column name in the database.</summary>
 		public string Name { get; private set; }
 
-		/// <summary>The CLR type of the column.</summary>
-		public Type SystemType { get; private set; }
-
 		/// <summary>The database type of the column.</summary>
 		public DbType DbType { get; private set; }
-
-		/// <summary>Whether the column is part of the primary key.</summary>
-		public bool IsPrimaryKey { get; private set; }
-
-		/// <summary>Whether the database assigns the column's value.</summary>
-		public bool IsIdentity { get; private set; }
-
-		/// <summary>Whether the column takes NULL.</summary>
-		public bool AllowDbNull { get; private set; }
-
-		/// <summary>The column length, or -1.</summary>
-		public int Length { get; private set; }
 		#endregion
 	}
 }
