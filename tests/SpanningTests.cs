@@ -70,13 +70,13 @@ namespace AlreDor.Tests
 			DataRepository.QuanHuyenProvider.Insert(null, district);
 
 			QuanHuyen loaded = DataRepository.QuanHuyenProvider.GetById(district.Id);
-			DataRepository.QuanHuyenProvider.DeepLoad(loaded, false, DeepLoadType.IncludeChildren, typeof(DiaDiem));
+			DataRepository.QuanHuyenProvider.DeepLoad(loaded, false, DeepLoadType.ExcludeChildren, typeof(ThanhPho));
 			Assert.Null(loaded.IdThanhPhoSource);
 			DataRepository.QuanHuyenProvider.DeepLoad(loaded, false, DeepLoadType.IncludeChildren, typeof(ThanhPho));
 			Assert.Equal(city, loaded.IdThanhPhoSource);
 
 			ThanhPho loadedCity = DataRepository.ThanhPhoProvider.GetById(city.Id);
-			DataRepository.ThanhPhoProvider.DeepLoad(loadedCity, true, DeepLoadType.ExcludeChildren, typeof(DiaDiem));
+			DataRepository.ThanhPhoProvider.DeepLoad(loadedCity, true, DeepLoadType.IncludeChildren, typeof(TList<QuanHuyen>), typeof(ThanhPho));
 			Assert.Equal(district, Assert.Single(loadedCity.QuanHuyenCollection));
 			Assert.Empty(loadedCity.DiaDiemCollection);
 			Assert.Equal(city, loadedCity.QuanHuyenCollection[0].IdThanhPhoSource);
@@ -88,7 +88,7 @@ namespace AlreDor.Tests
 			ThanhPho city = NewCity();
 			QuanHuyen district = new QuanHuyen { TenQuanHuyen = TableJob.Tag(), TrangThai = true };
 			city.QuanHuyenCollection.Add(district);
-			Assert.True(DataRepository.ThanhPhoProvider.DeepSave(city, DeepSaveType.IncludeChildren, typeof(QuanHuyen)));
+			Assert.True(DataRepository.ThanhPhoProvider.DeepSave(city, DeepSaveType.IncludeChildren, typeof(TList<QuanHuyen>)));
 			Assert.Equal(city.Id, district.IdThanhPho);
 			Assert.Equal(district, Assert.Single(DataRepository.QuanHuyenProvider.GetByIdThanhPho(null, city.Id)));
 

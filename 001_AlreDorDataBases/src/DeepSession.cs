@@ -6,6 +6,7 @@
 #region Using Directives
 using System;
 using System.Collections.Generic;
+using AlreDor.Entities;
 #endregion
 
 namespace AlreDor.Data
@@ -33,13 +34,15 @@ namespace AlreDor.Data
 		public bool SkipChildren { get; set; }
 
 		/// <summary>
-		/// Returns whether the related type is among the child types asked for.
+		/// Returns whether the related type is among the child types asked for; a child collection is asked for
+		/// by its entity type or by its list type, TList&lt;Type&gt;.
 		/// </summary>
-		internal bool IsAsked(string typeName)
+		internal bool IsAsked(string typeName, bool isCollection)
 		{
 			foreach (Type type in _childTypes)
 			{
-				if (type.Name == typeName)
+				if (type.Name == typeName || isCollection && type.IsGenericType
+					&& type.GetGenericTypeDefinition() == typeof(TList<>) && type.GetGenericArguments()[0].Name == typeName)
 					return true;
 			}
 			return false;

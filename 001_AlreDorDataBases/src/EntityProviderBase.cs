@@ -235,7 +235,7 @@ namespace AlreDor.Data.Bases
 					return false;
 				typeName = typeName.Substring(5, typeName.Length - 6);
 			}
-			return innerList.IsAsked(typeName) == include;
+			return innerList.IsAsked(typeName, isCollection) == include;
 		}
 		#endregion
 	}
