@@ -113,10 +113,11 @@ namespace AlreDor.Tests
 		public void NguoiDungRowsAreKept()
 		{
 			string tag = TableJob.Tag();
-			NguoiDung a = new NguoiDung { HoTen = "Nguyễn Văn A", TenTruyCap = tag + "1", MatKhau = "mk" + tag, MaTruyCap = "admin", NgayCapNhat = When };
-			NguoiDung b = new NguoiDung { HoTen = "Nguyễn Văn A", TenTruyCap = tag + "2", MatKhau = "mk" + tag, MaTruyCap = "admin", NgayCapNhat = When };
+			NguoiDung a = new NguoiDung { HoTen = "Nguyễn Văn A", TenTruyCap = "an" + tag + "1", MatKhau = "mk" + tag, MaTruyCap = "admin", NgayCapNhat = When };
+			NguoiDung b = new NguoiDung { HoTen = "Nguyễn Văn A", TenTruyCap = "an" + tag + "2", MatKhau = "mk" + tag, MaTruyCap = "admin", NgayCapNhat = When };
 			TableJob.Run(DataRepository.NguoiDungProvider, new NguoiDungQuery(), NguoiDungColumn.TenTruyCap, x => x.TenTruyCap, a, b, x => x.MatKhau = "moi" + tag);
 			Assert.Equal(b, DataRepository.NguoiDungProvider.GetByTenTruyCap(null, b.TenTruyCap));
+			Assert.Null(DataRepository.NguoiDungProvider.GetByTenTruyCap(null, "ân" + tag + "2"));
 		}
 
 		[Fact]

@@ -2,6 +2,7 @@
 -- One table per entity, its columns as the XxxColumn enums' ColumnEnum attributes give them, and every
 -- <Table>_<Op> procedure the SQL client providers call (dbo.X_Op is procedure X_Op in database dbo).
 -- Loaded by stubs/mariadb/start.sh with the mariadb client; it drops and recreates database dbo.
+-- Text compares as in SQL Server's default collation, without regard to case but with regard to accents.
 -- Procedure parameters carry the enum member names. Inside a procedure a parameter hides a column of the same
 -- name, so columns are always written qualified (t.Col). Row-returning procedures return the rows, columns in
 -- enum order, then one row with the count (FOUND_ROWS(): the rows the SELECT before it returned).
@@ -9,7 +10,7 @@
 -- DML (an Insert's closing SET of the OUT parameter leaves that count as the INSERT set it).
 
 DROP DATABASE IF EXISTS dbo;
-CREATE DATABASE dbo CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
+CREATE DATABASE dbo CHARACTER SET utf8mb4 COLLATE utf8mb4_uca1400_as_ci;
 USE dbo;
 
 CREATE TABLE CauHinhMail (
