@@ -922,7 +922,14 @@ namespace AlreDor.Data.SqlClient
 				bulkData.Rows.Add(row);
 			}
 			
-			bulkCopy.WriteToServer(bulkData);
+			try
+			{
+				bulkCopy.WriteToServer(bulkData);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			// Make sure to call AcceptChanges so the EntityState is set to Unchanged.
 			foreach (DiaDiem entity in entities)
