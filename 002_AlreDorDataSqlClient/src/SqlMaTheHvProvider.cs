@@ -669,7 +669,14 @@ OnDataRequesting(new CommandEventArgs(CommandWrapper, "GetById", rows));
 									
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (MaTheHv entity in entities )
 			{
