@@ -586,7 +586,14 @@ namespace AlreDor.Data.SqlClient
 				dataTable.Rows.Add(dataRow);
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Handle updating the items
 			for (int index = 0; index < entities.Count; index++)
