@@ -661,7 +661,14 @@ namespace AlreDor.Data.SqlClient
 				dt.Rows.Add(_dr);
 			}
 			
-			sbc.WriteToServer(dt);
+			try
+			{
+				sbc.WriteToServer(dt);
+			}
+			finally
+			{
+				sbc.Close();
+			}
 			
 			foreach (QuangCaoHome entity in entities)
 			{
