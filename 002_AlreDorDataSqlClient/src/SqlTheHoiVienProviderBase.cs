@@ -771,7 +771,14 @@ namespace AlreDor.Data.SqlClient
 			}
 		
 			// push all the contents of the in-memory temporary datatable to the database
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 		
 			// finally, persist any changes made to the entities
 			foreach (TheHoiVien entity in entities)
