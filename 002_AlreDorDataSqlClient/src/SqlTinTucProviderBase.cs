@@ -694,7 +694,14 @@ namespace AlreDor.Data.SqlClient
 				entityTable.Rows.Add(row);
             }
 			
-			bulkCopy.WriteToServer(entityTable);
+			try
+			{
+				bulkCopy.WriteToServer(entityTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (TinTuc entity in entities)
 			{				
