@@ -485,8 +485,10 @@ namespace AlreDor.Entities
         /// </summary>
 		public bool IsPropertyChanged(ConfigHomeColumn column)
 		{
-			// Compares live values with the AcceptChanges snapshot; a column not listed reports
-			// false.
+			// Compares live values with the AcceptChanges snapshot; without one every column
+			// reports true, and a column not listed reports false.
+			if (this._originalData == null)
+				return true;
 			switch (column)
 			{
 				case ConfigHomeColumn.Id:
@@ -505,6 +507,8 @@ namespace AlreDor.Entities
 		public bool HasDataChanged()
 		{
 			bool retVal = false;
+			if (this._originalData == null)
+				return true;
 			retVal = retVal || !(this.entityData.Id == this._originalData.Id);
 			retVal = retVal || this.entityData.MaConfig != this._originalData.MaConfig;
 			retVal = retVal || this.entityData.Ten != this._originalData.Ten;		
@@ -556,8 +560,8 @@ namespace AlreDor.Entities
 			// XOR of the three hashes: Id 1 with MaConfig and Ten both "a" gives 1, since equal
 			// string hashes cancel; the hash changes whenever any value changes.
 			return 	this.Id.GetHashCode() ^   
-					this.MaConfig.GetHashCode() ^   
-					this.Ten.GetHashCode();   
+					(this.MaConfig == null ? 0 : this.MaConfig.GetHashCode()) ^   
+					(this.Ten == null ? 0 : this.Ten.GetHashCode());   
 		}
 		public virtual bool Equals(ConfigHomeBase toObject)
 		{
