@@ -506,6 +506,8 @@ namespace AlreDor.Entities
 		/// </summary>
 		public bool IsPropertyChanged( ThanhPhoColumn column )
 		{
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case ThanhPhoColumn.Id:
@@ -528,6 +530,8 @@ namespace AlreDor.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool hasChanged = false;
 			hasChanged = hasChanged | (entityData.Id != _originalData.Id);
 			hasChanged = hasChanged | (entityData.TenThanhPho != _originalData.TenThanhPho);
@@ -542,7 +546,11 @@ namespace AlreDor.Entities
 		public ThanhPho GetOriginalEntity()
 		{
 			if (_originalData != null)
-				return ThanhPho.CreateThanhPho(_originalData.TenThanhPho, _originalData.TrangThai);
+			{
+				ThanhPho original = ThanhPho.CreateThanhPho(_originalData.TenThanhPho, _originalData.TrangThai);
+				original.Id = _originalData.Id;
+				return original;
+			}
 			else
 				return (ThanhPho) this.Clone();
 		}
@@ -561,7 +569,7 @@ namespace AlreDor.Entities
 		{
 			int hash = 0;
 			hash ^= Id.GetHashCode();
-			hash ^= TenThanhPho.GetHashCode();
+			hash ^= (TenThanhPho == null ? 0 : TenThanhPho.GetHashCode());
 			hash ^= TrangThai.GetHashCode();
 			return hash;
 		}
