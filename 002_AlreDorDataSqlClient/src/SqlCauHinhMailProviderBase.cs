@@ -612,7 +612,14 @@ namespace AlreDor.Data.SqlClient
 				
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (AlreDor.Entities.CauHinhMail entity in entities)
 			{

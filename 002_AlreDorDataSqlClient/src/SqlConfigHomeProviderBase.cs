@@ -654,7 +654,14 @@ namespace AlreDor.Data.SqlClient
 				
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (AlreDor.Entities.ConfigHome entity in entities)
 			{

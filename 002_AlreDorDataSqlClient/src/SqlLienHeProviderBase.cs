@@ -598,7 +598,14 @@ namespace AlreDor.Data.SqlClient
 				
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (AlreDor.Entities.LienHe entity in entities)
 			{

@@ -591,7 +591,14 @@ namespace AlreDor.Data.SqlClient
 				
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (AlreDor.Entities.LienLac entity in entities)
 			{

@@ -592,7 +592,14 @@ namespace AlreDor.Data.SqlClient
 				
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (AlreDor.Entities.LoaiThe entity in entities)
 			{
