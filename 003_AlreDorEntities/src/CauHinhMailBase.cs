@@ -694,8 +694,10 @@ namespace AlreDor.Entities
 		/// <returns><c>true</c> if current value was modified, otherwise <c>false</c></returns>
 		public bool IsPropertyChanged(CauHinhMailColumn column)
 		{
-			// Compares the working data with the snapshot taken by AcceptChanges, so that method
-			// must have run first; an unknown column returns false.
+			// Compares the working data with the snapshot taken by AcceptChanges; without one every
+			// column reports true, and an unknown column returns false.
+			if (_originalData == null)
+				return true;
 			switch( column ) 
 			{
 				case CauHinhMailColumn.Id:
@@ -725,6 +727,8 @@ namespace AlreDor.Entities
 		/// <returns>True if the entity has been modified from its original state, otherwise false.</returns>
 		public bool HasDataChanged() 
 		{
+			if (_originalData == null)
+				return true;
 			bool result = false;
 			
 			// Each line keeps an earlier true, and || skips later comparisons once a difference is

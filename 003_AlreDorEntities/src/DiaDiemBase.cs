@@ -1384,8 +1384,10 @@ namespace AlreDor.Entities
 		/// Otherwise, the method returns false.</returns>
 		public bool IsPropertyChanged(DiaDiemColumn column)
 		{
-			// Reads _originalData without a null check, so AcceptChanges must have run first; a
-			// column not listed falls to the default branch and reports false.
+			// Without a snapshot from AcceptChanges every column reports true; a column not listed
+			// falls to the default branch and reports false.
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 			
@@ -1465,8 +1467,10 @@ namespace AlreDor.Entities
 		/// </returns>
 		public bool HasDataChanged()
 		{ 			
-			// Same requirement on _originalData; the || chain stops comparing at the first column
-			// that differs.
+			// True without a snapshot; the || chain stops comparing at the first column that
+			// differs.
+			if (_originalData == null)
+				return true;
 			bool result = false;
 			
 			result = result || entityData.Id != _originalData.Id; 

@@ -922,8 +922,10 @@ namespace AlreDor.Entities
 		/// </remarks>
 		public bool IsPropertyChanged(MuaTheColumn column)
 		{
-			// Compares the current value with the snapshot for one column; AcceptChanges must have
-			// been called first, because _originalData is dereferenced without a check.
+			// Compares the current value with the snapshot for one column; without a snapshot from
+			// AcceptChanges it reports true.
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
 				case MuaTheColumn.Id:
@@ -961,7 +963,9 @@ namespace AlreDor.Entities
 		public bool HasDataChanged()
 		{
 			// Short-circuits on the first differing column, for example a changed HoTen skips the
-			// remaining comparisons; like IsPropertyChanged it needs _originalData to be set.
+			// remaining comparisons; like IsPropertyChanged it reports true without a snapshot.
+			if (_originalData == null)
+				return true;
 			bool result = false;
 			result = result || entityData.Id != _originalData.Id;
 			result = result || entityData.IdLoaiThe != _originalData.IdLoaiThe;

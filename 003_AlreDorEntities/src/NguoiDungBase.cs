@@ -599,6 +599,8 @@ namespace AlreDor.Entities
 		{
 			// Compares current values with the AcceptChanges snapshot, which exists only after
 			// AcceptChanges has run; an unknown column returns false.
+			if (_originalData == null)
+				return true;
 			switch (column)
 			{
 				case NguoiDungColumn.Id:
@@ -625,6 +627,8 @@ namespace AlreDor.Entities
 		{
 			// Each || stops comparing once a difference is found; uses the same snapshot as
 			// IsPropertyChanged.
+			if (_originalData == null)
+				return true;
 			bool retval = false;
 			retval = retval || entityData.Id != _originalData.Id;
 			retval = retval || entityData.HoTen != _originalData.HoTen;

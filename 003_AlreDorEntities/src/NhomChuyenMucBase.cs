@@ -564,8 +564,10 @@ namespace AlreDor.Entities
         /// <returns>True or False depending on if the specified property has changed.</returns>
         public bool IsPropertyChanged(NhomChuyenMucColumn column)
         {        
-            // Reads _originalData directly, so call it only after AcceptChanges has taken a
-            // snapshot; any other column value returns false.
+            // Reports true until AcceptChanges has taken a snapshot; any other column value
+            // returns false.
+            if (_originalData == null)
+                return true;
             switch(column)
             {
                 case NhomChuyenMucColumn.Id:
@@ -586,6 +588,8 @@ namespace AlreDor.Entities
         /// <returns>True if the entity's data has changed; otherwise false.</returns>
 		public bool HasDataChanged()
 		{
+		    if (_originalData == null)
+		        return true;
 		    bool result = false;
 		    // Only the three columns are compared; the DiaDiem list and entity state are not part
 		    // of the result.

@@ -645,6 +645,8 @@ namespace AlreDor.Entities
 		{
 			// Compares current values with the AcceptChanges snapshot; a column not listed here
 			// reports false.
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
 				case NhomQuangCaoColumn.Id:
@@ -663,6 +665,8 @@ namespace AlreDor.Entities
 		///</summary>
 		public bool HasDataChanged()
 		{
+			if (_originalData == null)
+				return true;
 			bool _dataChanged = false;
 			// The || short-circuits, so checking stops at the first field that differs.
 			_dataChanged = _dataChanged || entityData.Id != _originalData.Id;

@@ -653,12 +653,14 @@ namespace AlreDor.Entities
 		
 		#region IsPropertyChanged Methods
 		/// <summary>
-		/// Compares one live value with the snapshot from AcceptChanges, which must have run first.
+		/// Compares one live value with the snapshot from AcceptChanges; true without a snapshot.
 		/// Example: accept with TenNhom "A", then set "B", and TenNhom reports true. Set "A" again
 		/// and it reports false, although the state stays Changed.
 		/// </summary>
 		public bool IsPropertyChanged( NhomTinTucColumn column )
 		{
+			if (this._originalData == null)
+				return true;
 			switch( column )
 			{
 				case NhomTinTucColumn.Id:
@@ -680,6 +682,8 @@ namespace AlreDor.Entities
 		public bool HasDataChanged()
 		{
 			// The || chain stops at the first difference.
+			if (this._originalData == null)
+				return true;
 			bool isChanged = false;
 			
 			isChanged = isChanged || this.entityData.Id != this._originalData.Id;

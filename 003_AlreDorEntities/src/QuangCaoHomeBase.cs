@@ -702,6 +702,8 @@ namespace AlreDor.Entities
 		/// </summary>
 		public bool IsPropertyChanged(Entities.QuangCaoHomeColumn column)
 		{
+			if (this._originalData == null)
+				return true;
 			switch(column)
 			{
 				case QuangCaoHomeColumn.Id:
@@ -729,6 +731,8 @@ namespace AlreDor.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool result = false;
 			result = result || this.entityData.Id != this._originalData.Id;
 			result = result || this.entityData.IdQuangCao != this._originalData.IdQuangCao;

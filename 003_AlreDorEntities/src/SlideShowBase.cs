@@ -921,11 +921,13 @@ namespace AlreDor.Entities
 		public bool IsPropertyChanged(SlideShowColumn column)
 		{
 			// return true if modified
+			if (this._originalData == null)
+				return true;
 			switch (column)
 			{
 				case SlideShowColumn.Id:
-					// Each case compares the current value with the AcceptChanges snapshot, so
-					// this relies on AcceptChanges having been called.
+					// Each case compares the current value with the AcceptChanges snapshot;
+					// without one every column reports true.
 					return (this.entityData.Id != this._originalData.Id);
 				case SlideShowColumn.AnhDaiDien:
 					return (this.entityData.AnhDaiDien != this._originalData.AnhDaiDien);
@@ -956,10 +958,12 @@ namespace AlreDor.Entities
 		/// <returns>true or false depending on success.</returns>
 		public bool HasDataChanged()
 		{
+			if (this._originalData == null)
+				return true;
 			bool result = false;
 			// The checks are joined with ||, so once one column differs the remaining comparisons
 			// are skipped. Example: only UuTien went from 1 to 2, so the result is true at that
-			// step. Like IsPropertyChanged, this needs a snapshot from AcceptChanges.
+			// step. Like IsPropertyChanged, this reports true without a snapshot.
 			result = result || (this.entityData.Id != this._originalData.Id);
 			result = result || (this.entityData.AnhDaiDien != this._originalData.AnhDaiDien);
 			result = result || (this.entityData.TieuDe != this._originalData.TieuDe);

@@ -528,8 +528,10 @@ namespace AlreDor.Entities
 		/// <returns>Whether or not the column has changed.</returns>
 		public bool IsPropertyChanged(TbThongKeColumn column)
 		{
-			// Compares current data with the AcceptChanges snapshot, which must exist, so
-			// AcceptChanges has to have run at least once. Columns not listed report false.
+			// Compares current data with the AcceptChanges snapshot; without one every column
+			// reports true. Columns not listed report false.
+			if (_originalData == null)
+				return true;
 			switch(column)
 			{
 				case TbThongKeColumn.MaTb:
@@ -549,8 +551,10 @@ namespace AlreDor.Entities
 		/// <returns>bool.</returns>
 		public bool HasDataChanged()
 		{
-			// Becomes true as soon as any column differs from the AcceptChanges snapshot. It needs
-			// that snapshot just as IsPropertyChanged does.
+			// Becomes true as soon as any column differs from the AcceptChanges snapshot, and is
+			// true without that snapshot, just as IsPropertyChanged is.
+			if (_originalData == null)
+				return true;
 			bool result = false;
 			result = result || entityData.MaTb != this._originalData.MaTb;
 			result = result || entityData.ThoiGian != this._originalData.ThoiGian;

@@ -1094,10 +1094,12 @@ namespace AlreDor.Entities
 		/// </remarks>
 		public bool IsPropertyChanged(TheHoiVienColumn column)
 		{
-			// Compares the live value with the snapshot from AcceptChanges and reads that snapshot
-			// directly, so AcceptChanges must have run first. A column not listed gives false.
+			// Compares the live value with the snapshot from AcceptChanges; without one every
+			// column reports true. A column not listed gives false.
 			// Example: after AcceptChanges with Phone "1", setting Phone to "2" makes Phone report
 			// true and every other column false.
+			if (this._originalData == null)
+				return true;
 			switch (column)
 			{ 
 			case TheHoiVienColumn.Id:
@@ -1135,9 +1137,11 @@ namespace AlreDor.Entities
 		public bool HasDataChanged()
 		{
 			// ORs every column comparison, so the result is true if at least one column differs
-			// from the snapshot. Like IsPropertyChanged, it needs AcceptChanges to have run.
+			// from the snapshot. Like IsPropertyChanged, it is true without a snapshot.
 			// Setting a value back to its snapshot value counts as unchanged here, although
 			// EntityState stays Changed.
+			if (this._originalData == null)
+				return true;
 			bool hasChanged=false;
 			
 			hasChanged |= this.entityData.Id != this._originalData.Id;

@@ -926,11 +926,13 @@ namespace AlreDor.Entities
         /// <summary>
         /// Compares one column of the live values with the AcceptChanges snapshot, so it reports
         /// changes since the last accept, not since the last edit. Setting a value and then setting
-        /// it back reports false. The snapshot must exist, and a column outside the switch gives
-        /// false.
+        /// it back reports false. Without a snapshot it reports true, and a column outside the
+        /// switch gives false.
         /// </summary>
         public bool IsPropertyChanged(TinTucColumn column)
         {
+            if (this._originalData == null)
+                return true;
             switch (column)
             {
                 case TinTucColumn.Id:
@@ -970,6 +972,8 @@ namespace AlreDor.Entities
         /// </summary>
         public bool HasDataChanged()
         {
+            if (this._originalData == null)
+                return true;
             bool _hasEntityDataChanged = false;
 
             _hasEntityDataChanged = _hasEntityDataChanged || (this.entityData.Id != this._originalData.Id);
