@@ -520,10 +520,14 @@ namespace AlreDor.Entities
 		/// </summary>
 		public ConfigHome GetOriginalEntity()
 		{
-			// With a snapshot, a new entity is built from its MaConfig and Ten; without one, a
+			// With a snapshot, a new entity is built from its Id, MaConfig and Ten; without one, a
 			// copy of the current entity is returned.
 			if (this._originalData != null)
-				return ConfigHomeBase.CreateConfigHome(this._originalData.MaConfig, this._originalData.Ten);
+			{
+				ConfigHome original = ConfigHomeBase.CreateConfigHome(this._originalData.MaConfig, this._originalData.Ten);
+				original.Id = this._originalData.Id;
+				return original;
+			}
 			else
 				return (ConfigHome)this.Clone() ;
 		}

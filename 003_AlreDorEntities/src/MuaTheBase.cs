@@ -985,11 +985,14 @@ namespace AlreDor.Entities
 		/// </summary>
 		public MuaThe GetOriginalEntity()
 		{
-			// Rebuilt through CreateMuaThe, which takes no Id, so the returned entity has Id 0 and
-			// state Added; without a snapshot, a deep clone of the current entity is returned
-			// instead.
+			// Rebuilt through CreateMuaThe with the snapshot's Id, in state Added; without a
+			// snapshot, a deep clone of the current entity is returned instead.
 			if (_originalData != null)
-				return CreateMuaThe(_originalData.IdLoaiThe, _originalData.HoTen, _originalData.SoCmnd, _originalData.DiaChi, _originalData.NgaySinh, _originalData.Phone, _originalData.Email, _originalData.TrangThai, _originalData.NgayCapNhat);
+			{
+				MuaThe original = CreateMuaThe(_originalData.IdLoaiThe, _originalData.HoTen, _originalData.SoCmnd, _originalData.DiaChi, _originalData.NgaySinh, _originalData.Phone, _originalData.Email, _originalData.TrangThai, _originalData.NgayCapNhat);
+				original.Id = _originalData.Id;
+				return original;
+			}
 			else
 				return (MuaThe)this.Clone();
 		}

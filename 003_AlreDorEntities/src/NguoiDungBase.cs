@@ -648,10 +648,14 @@ namespace AlreDor.Entities
 		public NguoiDung GetOriginalEntity()
 		{
 			// Rebuilt from the snapshot through CreateNguoiDung, so the result has the snapshot's
-			// five field values with Id 0 and state Added; without a snapshot the current record
+			// Id and five field values and state Added; without a snapshot the current record
 			// is copied.
 			if (_originalData != null)
-				return NguoiDung.CreateNguoiDung(_originalData.HoTen, _originalData.TenTruyCap, _originalData.MatKhau, _originalData.MaTruyCap, _originalData.NgayCapNhat);
+			{
+				NguoiDung original = NguoiDung.CreateNguoiDung(_originalData.HoTen, _originalData.TenTruyCap, _originalData.MatKhau, _originalData.MaTruyCap, _originalData.NgayCapNhat);
+				original.Id = _originalData.Id;
+				return original;
+			}
 			else
 				return (NguoiDung) this.Clone();
 		}

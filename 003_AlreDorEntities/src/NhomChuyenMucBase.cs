@@ -605,11 +605,14 @@ namespace AlreDor.Entities
 		/// <returns>An <see cref="NhomChuyenMuc" /> object based on the original values from the previously loaded data.</returns>
 		public NhomChuyenMuc GetOriginalEntity()
 		{   
-		    // From the snapshot only name and flag are carried, so the result has Id 0 and the
-		    // Added state; for example, a snapshot with Id 7 yields an entity with Id 0. Without a
-		    // snapshot, a copy of the current values is returned.
+		    // From the snapshot Id, name and flag are carried, and the result has the Added state.
+		    // Without a snapshot, a copy of the current values is returned.
 		    if(this._originalData != null)
-				return AlreDor.Entities.NhomChuyenMucBase.CreateNhomChuyenMuc( this._originalData.TenChuyenMuc, this._originalData.TrangThai);
+		    {
+		    	NhomChuyenMuc original = AlreDor.Entities.NhomChuyenMucBase.CreateNhomChuyenMuc( this._originalData.TenChuyenMuc, this._originalData.TrangThai);
+		    	original.Id = this._originalData.Id;
+		    	return original;
+		    }
 			else
 				return (NhomChuyenMuc)this.Clone();
 		}

@@ -681,9 +681,14 @@ namespace AlreDor.Entities
 		public NhomQuangCao GetOriginalEntity()
 		{	
 					
-			// Builds a new entity from the snapshot's Ten and TrangThai only, so it starts in the
+			// Builds a new entity from the snapshot's Id, Ten and TrangThai, so it starts in the
 			// Added state; without a snapshot it returns a copy of the current entity.
-			if(this._originalData != null)	return NhomQuangCao.CreateNhomQuangCao(this._originalData.Ten, this._originalData.TrangThai);
+			if(this._originalData != null)
+			{
+				NhomQuangCao original = NhomQuangCao.CreateNhomQuangCao(this._originalData.Ten, this._originalData.TrangThai);
+				original.Id = this._originalData.Id;
+				return original;
+			}
 					
 			return ( NhomQuangCao )Clone();
 		}

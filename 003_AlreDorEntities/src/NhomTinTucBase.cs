@@ -697,10 +697,14 @@ namespace AlreDor.Entities
 		/// </summary>
 		public NhomTinTuc GetOriginalEntity()
 		{
-			// This is built from the original name and status only, so Id is 0 and the state is
-			// Added. With no snapshot it returns a full deep copy instead.
+			// This is built from the original Id, name and status, and the state is Added. With no
+			// snapshot it returns a full deep copy instead.
 			if ( this._originalData != null )
-				return CreateNhomTinTuc(this._originalData.TenNhom, this._originalData.TrangThai);
+			{
+				NhomTinTuc original = CreateNhomTinTuc(this._originalData.TenNhom, this._originalData.TrangThai);
+				original.Id = this._originalData.Id;
+				return original;
+			}
 			else
 				return (NhomTinTuc)this.Clone();
 		}

@@ -746,14 +746,15 @@ namespace AlreDor.Entities
 		#endregion
 		
 		/// <summary>
-		/// With a snapshot, the entity is rebuilt through the factory, so its Id stays 0, its state
-		/// is Added and it has no linked group. Without a snapshot, a full copy of the current
-		/// entity is returned.
+		/// With a snapshot, the entity is rebuilt through the factory and given the snapshot's Id;
+		/// its state is Added and it has no linked group. Without a snapshot, a full copy of the
+		/// current entity is returned.
 		/// </summary>
 		public QuangCaoHome GetOriginalEntity()
 		{
 			if (this._originalData != null)
-				return QuangCaoHomeBase.CreateQuangCaoHome(
+			{
+				QuangCaoHome original = QuangCaoHomeBase.CreateQuangCaoHome(
 					this._originalData.IdQuangCao,
 					this._originalData.AnhDaiDien,
 					this._originalData.Ten,
@@ -761,6 +762,9 @@ namespace AlreDor.Entities
 					this._originalData.UuTien,
 					this._originalData.TrangThai
 					);
+				original.Id = this._originalData.Id;
+				return original;
+			}
 	
 			return (QuangCaoHome)(this.Clone());
 		}

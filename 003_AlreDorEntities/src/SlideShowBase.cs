@@ -982,7 +982,11 @@ namespace AlreDor.Entities
 		public SlideShow GetOriginalEntity()
 		{
 			if(this._originalData != null)
-				return SlideShow.CreateSlideShow(this._originalData.AnhDaiDien, this._originalData.TieuDe, this._originalData.TomTat, this._originalData.LienKet, this._originalData.PhanTram, this._originalData.UuTien, this._originalData.TrangThai, this._originalData.NgayCapNhat);
+			{
+				SlideShow original = SlideShow.CreateSlideShow(this._originalData.AnhDaiDien, this._originalData.TieuDe, this._originalData.TomTat, this._originalData.LienKet, this._originalData.PhanTram, this._originalData.UuTien, this._originalData.TrangThai, this._originalData.NgayCapNhat);
+				original.Id = this._originalData.Id;
+				return original;
+			}
 			else
 				return (SlideShow)this.Clone();
 		}

@@ -569,9 +569,14 @@ namespace AlreDor.Entities
 		{
 			
 			// With a snapshot, builds a new entity through CreateTbThongKe from the original
-			// ThoiGian and SoTruyCap, so its MaTb is 0 and its state Added. Without one, returns a
-			// copy of the current entity.
-			if (this._originalData != null) return TbThongKeBase.CreateTbThongKe(this._originalData.ThoiGian, this._originalData.SoTruyCap);
+			// MaTb, ThoiGian and SoTruyCap, in state Added. Without one, returns a copy of the
+			// current entity.
+			if (this._originalData != null)
+			{
+				TbThongKe original = TbThongKeBase.CreateTbThongKe(this._originalData.ThoiGian, this._originalData.SoTruyCap);
+				original.MaTb = this._originalData.MaTb;
+				return original;
+			}
 			return (TbThongKe) this.Clone();
 		   
 		}

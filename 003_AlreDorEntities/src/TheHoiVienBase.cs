@@ -1164,11 +1164,15 @@ namespace AlreDor.Entities
 		
 		public TheHoiVien GetOriginalEntity()
 		{
-			// Rebuilds a record from the snapshot through CreateTheHoiVien. Id is not a factory
-			// parameter, so the result has Id 0 and state Added. Without a snapshot, a copy of the
-			// current record is returned instead.
+			// Rebuilds a record from the snapshot through CreateTheHoiVien and sets its Id; the
+			// result has state Added. Without a snapshot, a copy of the current record is returned
+			// instead.
 			if (_originalData != null)
-				return CreateTheHoiVien(_originalData.MaThe, _originalData.IdLoaiThe, _originalData.HoTen, _originalData.SoCmnd, _originalData.DiaChi, _originalData.NgaySinh, _originalData.Phone, _originalData.Email, _originalData.NgayDangKy, _originalData.TrangThai, _originalData.NgayCapNhat);
+			{
+				TheHoiVien original = CreateTheHoiVien(_originalData.MaThe, _originalData.IdLoaiThe, _originalData.HoTen, _originalData.SoCmnd, _originalData.DiaChi, _originalData.NgaySinh, _originalData.Phone, _originalData.Email, _originalData.NgayDangKy, _originalData.TrangThai, _originalData.NgayCapNhat);
+				original.Id = _originalData.Id;
+				return original;
+			}
 			
 			return (TheHoiVien)this.Clone();
 		}

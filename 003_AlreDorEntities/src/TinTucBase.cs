@@ -1001,7 +1001,11 @@ namespace AlreDor.Entities
         public TinTuc GetOriginalEntity()
         {
             if (this._originalData != null)
-                return CreateTinTuc(this._originalData.IdNhomTin, this._originalData.IdSubTin, this._originalData.TieuDe, this._originalData.TomTat, this._originalData.LuotXem, this._originalData.AnhDaiDien, this._originalData.NoiDung, this._originalData.TacGia, this._originalData.TrangThai, this._originalData.NgayCapNhat);
+            {
+                TinTuc original = CreateTinTuc(this._originalData.IdNhomTin, this._originalData.IdSubTin, this._originalData.TieuDe, this._originalData.TomTat, this._originalData.LuotXem, this._originalData.AnhDaiDien, this._originalData.NoiDung, this._originalData.TacGia, this._originalData.TrangThai, this._originalData.NgayCapNhat);
+                original.Id = this._originalData.Id;
+                return original;
+            }
             else
                 return (TinTuc) this.Clone();
         }
