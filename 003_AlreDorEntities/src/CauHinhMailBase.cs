@@ -787,10 +787,10 @@ namespace AlreDor.Entities
 			// XORs the hashes of the same eight values that ValueEquals compares, so equal
 			// entities give equal hash codes.
 			return Id.GetHashCode()
-				^ Hoten.GetHashCode()
-				^ Email.GetHashCode()
-				^ Matkhau.GetHashCode()
-				^ Host.GetHashCode()
+				^ (Hoten == null ? 0 : Hoten.GetHashCode())
+				^ (Email == null ? 0 : Email.GetHashCode())
+				^ (Matkhau == null ? 0 : Matkhau.GetHashCode())
+				^ (Host == null ? 0 : Host.GetHashCode())
 				^ Port.GetHashCode()
 				^ TrangThai.GetHashCode()
 				^ LastUpdated.GetHashCode();

@@ -1570,18 +1570,18 @@ namespace AlreDor.Entities
 			return 			
 			Id.GetHashCode() ^
 			IdChuyenMuc.GetHashCode() ^
-			TenDiaDiem.GetHashCode() ^
-			TomTat.GetHashCode() ^
-			NoiDung.GetHashCode() ^
-			DiaChi.GetHashCode() ^
-			HoaDon.GetHashCode() ^
+			(TenDiaDiem == null ? 0 : TenDiaDiem.GetHashCode()) ^
+			(TomTat == null ? 0 : TomTat.GetHashCode()) ^
+			(NoiDung == null ? 0 : NoiDung.GetHashCode()) ^
+			(DiaChi == null ? 0 : DiaChi.GetHashCode()) ^
+			(HoaDon == null ? 0 : HoaDon.GetHashCode()) ^
 			PhanTram.GetHashCode() ^
 			IdThanhPho.GetHashCode() ^
 			IdQuanHuyen.GetHashCode() ^
 			((DiemNoiBat == null) ? string.Empty : DiemNoiBat.ToString()).GetHashCode() ^
 			((DieuKienSuDung == null) ? string.Empty : DieuKienSuDung.ToString()).GetHashCode() ^
 			((AnhDaiDien == null) ? string.Empty : AnhDaiDien.ToString()).GetHashCode() ^
-			TacGia.GetHashCode() ^
+			(TacGia == null ? 0 : TacGia.GetHashCode()) ^
 			NgayBatDau.GetHashCode() ^
 			NgayKetThuc.GetHashCode() ^
 			NgayCapNhat.GetHashCode() ^

@@ -503,10 +503,10 @@ namespace AlreDor.Entities
 		{
 			int hash = 0;
 			hash ^= Id.GetHashCode();
-			hash ^= HoTen.GetHashCode();
-			hash ^= DienThoai.GetHashCode();
-			hash ^= ThuDienTu.GetHashCode();
-			hash ^= NoiDung.GetHashCode();
+			hash ^= (HoTen == null ? 0 : HoTen.GetHashCode());
+			hash ^= (DienThoai == null ? 0 : DienThoai.GetHashCode());
+			hash ^= (ThuDienTu == null ? 0 : ThuDienTu.GetHashCode());
+			hash ^= (NoiDung == null ? 0 : NoiDung.GetHashCode());
 			hash ^= NgayCapNhat.GetHashCode();
 			return hash;
 		}

@@ -481,8 +481,8 @@ namespace AlreDor.Entities
 		{
 			int hash = 0;
 			hash ^= Id.GetHashCode();
-			hash ^= TenLoaiThe.GetHashCode();
-			hash ^= GiaTien.GetHashCode();
+			hash ^= (TenLoaiThe == null ? 0 : TenLoaiThe.GetHashCode());
+			hash ^= (GiaTien == null ? 0 : GiaTien.GetHashCode());
 			hash ^= TrangThai.GetHashCode();
 			return hash;
 		}

@@ -403,7 +403,7 @@ namespace AlreDor.Entities
 		{
 			int hash = 0;
 			hash ^= Id.GetHashCode();
-			hash ^= MaThe.GetHashCode();
+			hash ^= (MaThe == null ? 0 : MaThe.GetHashCode());
 			return hash;
 		}
 

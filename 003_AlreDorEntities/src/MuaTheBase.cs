@@ -1021,9 +1021,8 @@ namespace AlreDor.Entities
 		public override int GetHashCode()
 		{
 			// XOR of the column hashes, so entities that are equal by ValueEquals get the same
-			// hash; a null SoCmnd hashes as an empty string, while the other strings are
-			// dereferenced directly.
-			return this.Id.GetHashCode() ^ this.IdLoaiThe.GetHashCode() ^ this.HoTen.GetHashCode() ^ (this.SoCmnd == null ? String.Empty : this.SoCmnd.ToString()).GetHashCode() ^ this.DiaChi.GetHashCode() ^ this.NgaySinh.GetHashCode() ^ this.Phone.GetHashCode() ^ this.Email.GetHashCode() ^ this.TrangThai.GetHashCode() ^ this.NgayCapNhat.GetHashCode();
+			// hash; a null SoCmnd hashes as an empty string, and another null string as 0.
+			return this.Id.GetHashCode() ^ this.IdLoaiThe.GetHashCode() ^ (this.HoTen == null ? 0 : this.HoTen.GetHashCode()) ^ (this.SoCmnd == null ? String.Empty : this.SoCmnd.ToString()).GetHashCode() ^ (this.DiaChi == null ? 0 : this.DiaChi.GetHashCode()) ^ this.NgaySinh.GetHashCode() ^ (this.Phone == null ? 0 : this.Phone.GetHashCode()) ^ (this.Email == null ? 0 : this.Email.GetHashCode()) ^ this.TrangThai.GetHashCode() ^ this.NgayCapNhat.GetHashCode();
 		}		
 		
 		#endregion

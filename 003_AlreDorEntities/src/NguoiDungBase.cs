@@ -685,10 +685,10 @@ namespace AlreDor.Entities
 			// produce the same hash.
 			return 
 				this.Id.GetHashCode() ^ 
-				this.HoTen.GetHashCode() ^ 
-				this.TenTruyCap.GetHashCode() ^ 
-				this.MatKhau.GetHashCode() ^ 
-				this.MaTruyCap.GetHashCode() ^ 
+				(this.HoTen == null ? 0 : this.HoTen.GetHashCode()) ^ 
+				(this.TenTruyCap == null ? 0 : this.TenTruyCap.GetHashCode()) ^ 
+				(this.MatKhau == null ? 0 : this.MatKhau.GetHashCode()) ^ 
+				(this.MaTruyCap == null ? 0 : this.MaTruyCap.GetHashCode()) ^ 
 				this.NgayCapNhat.GetHashCode();
 		}
 

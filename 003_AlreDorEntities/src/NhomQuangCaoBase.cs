@@ -714,7 +714,7 @@ namespace AlreDor.Entities
 		{
 			// XOR of the three field hashes; Int32 hashes to its own value and true to 1, so Id 3
 			// with TrangThai true gives 3 ^ hash(Ten) ^ 1, which is 2 ^ hash(Ten).
-			return this.Id.GetHashCode() ^ this.Ten.GetHashCode() ^ this.TrangThai.GetHashCode();
+			return this.Id.GetHashCode() ^ (this.Ten == null ? 0 : this.Ten.GetHashCode()) ^ this.TrangThai.GetHashCode();
 		}
 		
 		///<summary>

@@ -732,7 +732,7 @@ namespace AlreDor.Entities
 			// XOR of the three column hashes, so instances that are equal by ValueEquals hash
 			// alike.
 			return this.Id.GetHashCode() 
-				^ this.TenNhom.GetHashCode() 
+				^ (this.TenNhom == null ? 0 : this.TenNhom.GetHashCode()) 
 				^ this.TrangThai.GetHashCode();
 		}
 		

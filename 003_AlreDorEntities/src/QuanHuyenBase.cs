@@ -485,7 +485,7 @@ namespace AlreDor.Entities
 			int hash = 0;
 			hash ^= Id.GetHashCode();
 			hash ^= IdThanhPho.GetHashCode();
-			hash ^= TenQuanHuyen.GetHashCode();
+			hash ^= (TenQuanHuyen == null ? 0 : TenQuanHuyen.GetHashCode());
 			hash ^= TrangThai.GetHashCode();
 			return hash;
 		}

@@ -790,7 +790,7 @@ namespace AlreDor.Entities
 		/// </summary>
 		public override int GetHashCode() 
 		{
-			return Id.GetHashCode() ^ IdQuangCao.GetHashCode() ^ (AnhDaiDien == null ? string.Empty : AnhDaiDien.ToString()).GetHashCode() ^ Ten.GetHashCode() ^ MaCode.GetHashCode() ^ (UuTien.HasValue ? UuTien.ToString() : string.Empty).GetHashCode() ^ TrangThai.GetHashCode();
+			return Id.GetHashCode() ^ IdQuangCao.GetHashCode() ^ (AnhDaiDien == null ? string.Empty : AnhDaiDien.ToString()).GetHashCode() ^ (Ten == null ? 0 : Ten.GetHashCode()) ^ (MaCode == null ? 0 : MaCode.GetHashCode()) ^ (UuTien.HasValue ? UuTien.ToString() : string.Empty).GetHashCode() ^ TrangThai.GetHashCode();
 		}
 		
 		public virtual bool Equals(QuangCaoHomeBase toObject)

@@ -1011,7 +1011,7 @@ namespace AlreDor.Entities
 			// XOR of the nine field hashes, so objects equal under ValueEquals hash the same.
 			// Swapped values share a hash: PhanTram 3 with UuTien 5 gives the same XOR as 5 with
 			// 3. Because every field is included, the hash changes whenever a property is set.
-			return this.Id.GetHashCode()^this.AnhDaiDien.GetHashCode()^this.TieuDe.GetHashCode()^this.TomTat.GetHashCode()^this.LienKet.GetHashCode()^this.PhanTram.GetHashCode()^this.UuTien.GetHashCode()^this.TrangThai.GetHashCode()^this.NgayCapNhat.GetHashCode();
+			return this.Id.GetHashCode()^(this.AnhDaiDien == null ? 0 : this.AnhDaiDien.GetHashCode())^(this.TieuDe == null ? 0 : this.TieuDe.GetHashCode())^(this.TomTat == null ? 0 : this.TomTat.GetHashCode())^(this.LienKet == null ? 0 : this.LienKet.GetHashCode())^this.PhanTram.GetHashCode()^this.UuTien.GetHashCode()^this.TrangThai.GetHashCode()^this.NgayCapNhat.GetHashCode();
 		}
 		
 		/// <summary>Strongly-typed version of 'Equals' - a true value equals on primary keys or values.</summary>

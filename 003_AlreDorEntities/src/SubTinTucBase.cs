@@ -485,7 +485,7 @@ namespace AlreDor.Entities
 			int hash = 0;
 			hash ^= Id.GetHashCode();
 			hash ^= IdNhomTinTuc.GetHashCode();
-			hash ^= TenSubTinTuc.GetHashCode();
+			hash ^= (TenSubTinTuc == null ? 0 : TenSubTinTuc.GetHashCode());
 			hash ^= TrangThai.GetHashCode();
 			return hash;
 		}

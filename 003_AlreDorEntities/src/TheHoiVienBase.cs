@@ -1208,7 +1208,7 @@ namespace AlreDor.Entities
 			// alike; a null SoCmnd or NgayDangKy hashes as an empty string. Because the hash
 			// follows mutable values, changing a column while the record sits in a hashed
 			// collection changes its hash.
-			return (Id.GetHashCode() ^ MaThe.GetHashCode() ^ IdLoaiThe.GetHashCode() ^ HoTen.GetHashCode() ^ (SoCmnd==null?string.Empty:SoCmnd.ToString()).GetHashCode() ^ DiaChi.GetHashCode() ^ NgaySinh.GetHashCode() ^ Phone.GetHashCode() ^ Email.GetHashCode() ^ (NgayDangKy==null?string.Empty:NgayDangKy.ToString()).GetHashCode() ^ TrangThai.GetHashCode() ^ NgayCapNhat.GetHashCode());
+			return (Id.GetHashCode() ^ (MaThe == null ? 0 : MaThe.GetHashCode()) ^ IdLoaiThe.GetHashCode() ^ (HoTen == null ? 0 : HoTen.GetHashCode()) ^ (SoCmnd==null?string.Empty:SoCmnd.ToString()).GetHashCode() ^ (DiaChi == null ? 0 : DiaChi.GetHashCode()) ^ NgaySinh.GetHashCode() ^ (Phone == null ? 0 : Phone.GetHashCode()) ^ (Email == null ? 0 : Email.GetHashCode()) ^ (NgayDangKy==null?string.Empty:NgayDangKy.ToString()).GetHashCode() ^ TrangThai.GetHashCode() ^ NgayCapNhat.GetHashCode());
 		}
 		
 		/// <summary>

@@ -1047,7 +1047,7 @@ namespace AlreDor.Entities
         {	
             // XORs the hash of every column, mapping a null AnhDaiDien to the empty string first.
             // Because the columns are editable, the hash changes when a column changes.
-            return Id.GetHashCode() ^ IdNhomTin.GetHashCode() ^ IdSubTin.GetHashCode() ^ TieuDe.GetHashCode() ^ TomTat.GetHashCode() ^ LuotXem.GetHashCode() ^ ((AnhDaiDien == null) ? string.Empty : AnhDaiDien.ToString()).GetHashCode() ^ NoiDung.GetHashCode() ^ TacGia.GetHashCode() ^ TrangThai.GetHashCode() ^ NgayCapNhat.GetHashCode();
+            return Id.GetHashCode() ^ IdNhomTin.GetHashCode() ^ IdSubTin.GetHashCode() ^ (TieuDe == null ? 0 : TieuDe.GetHashCode()) ^ (TomTat == null ? 0 : TomTat.GetHashCode()) ^ LuotXem.GetHashCode() ^ ((AnhDaiDien == null) ? string.Empty : AnhDaiDien.ToString()).GetHashCode() ^ (NoiDung == null ? 0 : NoiDung.GetHashCode()) ^ (TacGia == null ? 0 : TacGia.GetHashCode()) ^ TrangThai.GetHashCode() ^ NgayCapNhat.GetHashCode();
         }
       
         /// <summary>
