@@ -20,7 +20,10 @@ namespace AlreDor.Tests
 			ThanhPho city = new ThanhPho();
 			Assert.Equal(EntityState.Added, city.EntityState);
 			Assert.True(city.IsNew);
+			Assert.True(city.HasDataChanged());
+			Assert.True(city.IsPropertyChanged(ThanhPhoColumn.TenThanhPho));
 
+			city.Id = 5;
 			city.TenThanhPho = "Ha Noi";
 			city.AcceptChanges();
 			Assert.Equal(EntityState.Unchanged, city.EntityState);
@@ -29,6 +32,10 @@ namespace AlreDor.Tests
 			city.TenThanhPho = "Hue";
 			Assert.Equal(EntityState.Changed, city.EntityState);
 			Assert.True(city.IsDirty);
+			Assert.True(city.IsPropertyChanged(ThanhPhoColumn.TenThanhPho));
+			ThanhPho original = city.GetOriginalEntity();
+			Assert.Equal(5, original.Id);
+			Assert.Equal("Ha Noi", original.TenThanhPho);
 			city.CancelChanges();
 			Assert.Equal("Ha Noi", city.TenThanhPho);
 			Assert.Equal(EntityState.Unchanged, city.EntityState);
@@ -56,6 +63,7 @@ namespace AlreDor.Tests
 			Assert.False(city.IsValid);
 			BrokenRule rule = city.BrokenRulesList.GetFirstBrokenRule("TenThanhPho");
 			Assert.Equal("Ten Thanh Pho cannot be null.", rule.Description);
+			Assert.Equal(city, city.Copy());
 
 			city.TenThanhPho = new string('x', 51);
 			Assert.False(city.IsValid);
