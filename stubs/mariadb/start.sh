@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the MariaDB stand-in for AlreDor's SQL Server database, for the tests and the example:
 # a mariadbd on 127.0.0.1:$ALREDOR_DB_PORT (default 3307) with its data in a new temporary folder,
-# loaded with 002_AlreDorDataSqlClient/sql/AlreDor.sql and a user alredor/alredor on database dbo.
+# loaded with AlreDor.Data.SqlClient/sql/AlreDor.sql and a user alredor/alredor on database dbo.
 # If a server already answers on that port it does nothing. Stop it with: kill $(cat <folder>/mariadbd.pid)
 set -euo pipefail
 port="${ALREDOR_DB_PORT:-3307}"
@@ -34,7 +34,7 @@ if ! mariadb-admin "${client[@]}" ping >/dev/null 2>&1; then
 	exit 1
 fi
 
-mariadb "${client[@]}" <"$root/002_AlreDorDataSqlClient/sql/AlreDor.sql"
+mariadb "${client[@]}" <"$root/AlreDor.Data.SqlClient/sql/AlreDor.sql"
 mariadb "${client[@]}" <<'SQL'
 CREATE USER IF NOT EXISTS 'alredor'@'127.0.0.1' IDENTIFIED BY 'alredor';
 CREATE USER IF NOT EXISTS 'alredor'@'localhost' IDENTIFIED BY 'alredor';
