@@ -13,7 +13,7 @@ namespace AlreDor.Data.Bases
 	/// This class is an implementation of the '<see cref="LoaiTheProviderBaseCore"/>' class that is 
 	///	meant for you to add additional custom methods to.
 	///</summary>
-	public abstract class LoaiTheProviderBase : LoaiTheProviderBaseCore
+	public abstract partial class LoaiTheProviderBase : LoaiTheProviderBaseCore
 	{
 		
 	} // end class

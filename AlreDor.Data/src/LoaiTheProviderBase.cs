@@ -16,7 +16,7 @@ namespace AlreDor.Data.Bases
 	/// 
 	/// This file is generated once and then maintained by the developer.
 	///</summary>
-	public abstract class LoaiTheProviderBase : AlreDor.Data.Bases.LoaiTheProviderBaseCore
+	public abstract partial class LoaiTheProviderBase : AlreDor.Data.Bases.LoaiTheProviderBaseCore
 	{	
 	} // end class
 } // end namespace
